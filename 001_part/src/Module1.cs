@@ -19,7 +19,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static e.Progress alz;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* amm;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -27,7 +27,48 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool als;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool aly;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool alq;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool alv;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int alt;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* amk;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* amo;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ulong aml;
+    /// <summary>
+    /// No loader call is under way here, so the reason is none of DllMain's.
+    /// </summary>
+    internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    /// <summary>
+    /// The module's start: the first use of Module1 loads the module. The message handle that apw
+    /// sets up is released whatever happens.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    static unsafe Module1()
+    {
+        e.LanguageSupport languageSupport;
+        apw(&languageSupport);
+        try
+        {
+            apy(&languageSupport);
+        }
+        finally
+        {
+            apx(&languageSupport);
+        }
+    }
     /// <summary>
     /// EncodePointer and DecodePointer work as a pair. A value stored through one must be read back
     /// through the other.
@@ -44,46 +85,47 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _invalid_parameter_noinfo_noreturn();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "free")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0, ulong p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCP140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void aqu(sbyte* p0);
@@ -91,6 +133,7 @@ internal partial class Module1
     /// <summary>
     /// The @ prefix is required because new is a C# keyword.
     /// </summary>
+    [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "malloc")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* @new(ulong p0);
@@ -111,12 +154,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.at* aqy(std.at* p0, quarorio.DeviceTypes.DeviceType p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
@@ -125,7 +168,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void aqz(void* p0, ulong p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
@@ -267,30 +310,32 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ash(QUARORIO.Measurement.MeasurementData* p0, ulong p1, double* p2, double* p3, double* p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.at* asi(quarorio.Diagnostics.ExceptionStack* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.Diagnostics.ExceptionStack* asj(quarorio.Diagnostics.ExceptionTrace* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* ask(quarorio.Diagnostics.UnmanagedException* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void asl(quarorio.Diagnostics.ExceptionTrace* p0);
 
+    [System.Runtime.InteropServices.DllImport("quarorio.dll")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* asm(std.at* p0);
 
+    [System.Runtime.InteropServices.DllImport("quarorio.dll")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -344,32 +389,32 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.ColorTypes.StandardObserver asz(std.at* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.Diagnostics.UnmanagedSehException* ata(quarorio.Diagnostics.UnmanagedSehException* p0, char* p1, char* p2, char* p3, int p4);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.Diagnostics.ExceptionTrace* atb(quarorio.Diagnostics.ExceptionTrace* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.Diagnostics.ExceptionTrace* atc(quarorio.Diagnostics.ExceptionTrace* p0, _EXCEPTION_POINTERS* p1, uint p2);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe quarorio.Diagnostics.ExceptionTrace* atd(quarorio.Diagnostics.ExceptionTrace* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ate(quarorio.Diagnostics.ExceptionTrace* p0, quarorio.Diagnostics.ExceptionTrace.Category p1);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("quarorio.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.at* atf(quarorio.Diagnostics.ExceptionTrace* p0);
@@ -511,17 +556,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
@@ -530,22 +575,22 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void** __current_exception_context();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void** __current_exception();
@@ -553,6 +598,29 @@ internal partial class Module1
     internal static unsafe void ane(std.au* a)
     {
         ank(a);
+    }
+
+    /// <summary>
+    /// Frees the storage of a vector of doubles and clears its pointers. Storage of 4096 bytes or
+    /// more came from aof, which keeps the start of its block just before the storage.
+    /// </summary>
+    internal static unsafe void ank(std.au* a)
+    {
+        if (a->_Myfirst != null)
+        {
+            ulong num = (ulong)(a->_Myend - a->_Myfirst) * 8;
+            void* block = a->_Myfirst;
+            if (num >= 0x1000)
+            {
+                block = ((void**)block)[-1];
+                num += 39;
+            }
+
+            delete(block, num);
+            a->_Myfirst = null;
+            a->_Mylast = null;
+            a->_Myend = null;
+        }
     }
 
     internal static unsafe void anj(std.aw* a)
@@ -643,6 +711,38 @@ internal partial class Module1
         }
 
         return (char*)ret;
+    }
+
+    /// <summary>
+    /// Allocates a block of 4096 bytes or more on a 32-byte boundary. The start of the whole block
+    /// is kept in the 8 bytes just before the pointer returned, where ank finds it.
+    /// </summary>
+    internal static unsafe void* aof(ulong _Bytes)
+    {
+        // 31 bytes to reach the boundary and 8 for the start of the block.
+        ulong num = _Bytes + 39;
+        if (num <= _Bytes)
+        {
+            amu();
+        }
+
+        ulong block = (ulong)@new(num);
+        if (block == 0)
+        {
+            throw new System.OutOfMemoryException();
+        }
+
+        void* ret = (void*)((block + 39) & ~31ul);
+        ((ulong*)ret)[-1] = block;
+        return ret;
+    }
+
+    /// <summary>
+    /// Rejects an element count whose size in bytes does not fit in 64 bits. It never returns.
+    /// </summary>
+    internal static void amu()
+    {
+        throw new System.OverflowException("The array's new length is too large.");
     }
 
     /// <summary>
@@ -755,6 +855,33 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
+    internal static unsafe void apc()
+    {
+        // No API here reaches the default domain from another, so aox runs in this domain.
+        aox(null);
+    }
+
+    /// <summary>
+    /// The module has per-process initialization: the process exit list, made in the default
+    /// domain.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool aoy()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// The module has native initialization: the C runtime's start-up state, set in the default
+    /// domain.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool aoz()
+    {
+        return true;
+    }
+
+    [System.Security.SecuritySafeCritical]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool apa()
     {
@@ -824,6 +951,65 @@ internal partial class Module1
         aot(apu);
     }
 
+    /// <summary>
+    /// Runs the load stages in order. Each stores its message with aqa before it works, so a
+    /// failure is reported with the text of the stage that was reached.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void apq(e.LanguageSupport* a)
+    {
+        aqa((dh*)a, "The C++ module failed to load during vtable initialization.\n");
+        alx = (e.Progress)1;
+        // The initializers of the statics, as metadata tokens that aqt resolves to entry points.
+        int[] initializers =
+        {
+            ((System.Action)apd).Method.MetadataToken, ((System.Action)ape).Method.MetadataToken,
+            ((System.Action)apf).Method.MetadataToken, ((System.Action)apg).Method.MetadataToken,
+            ((System.Action)aph).Method.MetadataToken, ((System.Action)api).Method.MetadataToken,
+            ((System.Action)apj).Method.MetadataToken,
+        };
+        foreach (int token in initializers)
+        {
+            ((delegate*<void>)aqt((delegate*<void*>)(nint)token))();
+        }
+
+        alx = (e.Progress)2;
+        alw = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (alw)
+        {
+            aqa((dh*)a, "The C++ module failed to load during native initialization.\n");
+            aln = (e.Progress)1;
+            alq = true;
+            if (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
+            {
+                // No native initializers are linked into this module, so the C runtime is ready
+                // at once; aps shuts it down with _cexit.
+                __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
+                alv = true;
+            }
+
+            aly = true;
+            aln = (e.Progress)2;
+
+            aqa((dh*)a, "The C++ module failed to load during process initialization.\n");
+            alz = (e.Progress)1;
+            _initatexit_m();
+            als = true;
+            alz = (e.Progress)2;
+        }
+        else if (apa())
+        {
+            apl(a);
+        }
+
+        aqa((dh*)a, "The C++ module failed to load during appdomain initialization.\n");
+        alp = (e.Progress)1;
+        _initatexit_app_domain();
+        alp = (e.Progress)2;
+        alu = 1;
+        app(a);
+    }
+
     [System.Security.SecurityCritical]
     internal static unsafe void apr()
     {
@@ -848,6 +1034,16 @@ internal partial class Module1
 
         aly = false;
         return 0;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void apt()
+    {
+        // Only a module that entered the default domain has native and per-process state to undo.
+        if (apb())
+        {
+            aps(null);
+        }
     }
 
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
@@ -1030,6 +1226,31 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void aqg(object value)
+    {
+        // A normal handle keeps the lock object alive until aqi frees it.
+        amm = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static object aqh()
+    {
+        // The lock object, or null when there is none.
+        System.ValueType handle = aqe();
+        return handle != null ? ((System.Runtime.InteropServices.GCHandle)handle).Target : null;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void aqi()
+    {
+        ((System.Runtime.InteropServices.GCHandle)aqe()).Free();
+        amm = null;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool aqj()
     {
@@ -1141,7 +1362,7 @@ internal partial class Module1
             nint value = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The table pointer is stored in EncodePointer form, so every reader must pass it
             // through DecodePointer before use.
-            amk = (delegate*<void>*)EncodePointer(value.ToPointer());
+            amk = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
             // Begin and end start equal, which marks the table as empty.
             amo = amk;
             aml = 32ul;
@@ -1161,13 +1382,68 @@ internal partial class Module1
             // Same layout as in _initatexit_m: 256 bytes holds 32 entries of 8 bytes, stored
             // encoded, with begin equal to end for an empty list.
             nint value = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(value.ToPointer());
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
 
         // Returns 1 even when the table was not allocated, unlike _initatexit_m.
         return 1;
+    }
+
+    /// <summary>
+    /// Calls the process exit list and gives back the lock count that _initatexit_m took.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void _exit_callback()
+    {
+        if (_call_exit_list(ref amk, ref amo))
+        {
+            aml = 0;
+            aqr();
+        }
+    }
+
+    /// <summary>
+    /// Calls the appdomain exit list and gives back the lock count that _initatexit_app_domain took.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void _app_exit_callback()
+    {
+        if (_call_exit_list(ref __onexitbegin_app_domain, ref __onexitend_app_domain))
+        {
+            __exit_list_size_app_domain = 0;
+            aqr();
+        }
+    }
+
+    /// <summary>
+    /// Calls the entries of an exit list, last added first, then frees its table and clears its
+    /// pointers. Returns false when the list was never made. The table, its end and each entry are
+    /// stored through EncodePointer.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe bool _call_exit_list(ref void* begin, ref void* end)
+    {
+        if (begin == null)
+        {
+            return false;
+        }
+
+        void** first = (void**)DecodePointer(begin);
+        void** last = (void**)DecodePointer(end);
+        while (last > first)
+        {
+            // The end moves down before the call, so an entry that throws is not called again.
+            last--;
+            end = EncodePointer(last);
+            ((delegate*<void>)DecodePointer(*last))();
+        }
+
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)first);
+        begin = null;
+        end = null;
+        return true;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -1186,6 +1462,6 @@ internal partial class Module1
         // token, resolved against this module, and only then turned into the method's native entry
         // point.
         nint functionPointer = aqs().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer();
-        return (delegate*<void*>)functionPointer.ToPointer();
+        return (delegate*<void*>)((System.IntPtr)functionPointer).ToPointer();
     }
 }
