@@ -256,8 +256,8 @@ public unsafe class Module1Test
     [TestMethod]
     public void CountsTooLargeForTheirBytesThrow()
     {
-        Assert.ThrowsException<OverflowException>(() => Module1.aoc(null, (ulong.MaxValue >> 3) + 1));
-        Assert.ThrowsException<OverflowException>(() => Module1.aoe(null, (ulong)long.MaxValue + 1));
+        Assert.ThrowsExactly<OverflowException>(() => Module1.aoc(null, (ulong.MaxValue >> 3) + 1));
+        Assert.ThrowsExactly<OverflowException>(() => Module1.aoe(null, (ulong)long.MaxValue + 1));
     }
 
     [TestMethod]
@@ -272,10 +272,10 @@ public unsafe class Module1Test
         stack->text.text = trace;
         stack->text.length = 14;
 
-        Assert.AreEqual("native failure\nat native code", Assert.ThrowsException<ProcessingException>(() => Module1.aoo(stack, exception)).Message);
-        Assert.AreEqual("native failure\nat native code", Assert.ThrowsException<ProcessingException>(() => Module1.axt(stack, exception)).Message);
-        Assert.AreEqual("narrow failure\nat native code", Assert.ThrowsException<ProcessingException>(() => Module1.aoo(stack, narrow)).Message);
-        Assert.AreEqual("native failure\nat native code", Assert.ThrowsException<ProcessingException>(() => Module1.aoo(stack, text)).Message);
+        Assert.AreEqual("native failure\nat native code", Assert.ThrowsExactly<ProcessingException>(() => Module1.aoo(stack, exception)).Message);
+        Assert.AreEqual("native failure\nat native code", Assert.ThrowsExactly<ProcessingException>(() => Module1.axt(stack, exception)).Message);
+        Assert.AreEqual("narrow failure\nat native code", Assert.ThrowsExactly<ProcessingException>(() => Module1.aoo(stack, narrow)).Message);
+        Assert.AreEqual("native failure\nat native code", Assert.ThrowsExactly<ProcessingException>(() => Module1.aoo(stack, text)).Message);
 
         Marshal.FreeHGlobal((IntPtr)text);
         Marshal.FreeHGlobal((IntPtr)narrow);
@@ -292,7 +292,7 @@ public unsafe class Module1Test
         stack->text.text = text + 14;
         stack->text.length = 0;
 
-        Assert.AreEqual("native failure", Assert.ThrowsException<ProcessingException>(() => Module1.aoo(stack, exception)).Message);
+        Assert.AreEqual("native failure", Assert.ThrowsExactly<ProcessingException>(() => Module1.aoo(stack, exception)).Message);
 
         Marshal.FreeHGlobal((IntPtr)text);
     }
