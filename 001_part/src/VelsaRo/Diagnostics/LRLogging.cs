@@ -108,6 +108,7 @@ namespace VelsaRo.Diagnostics
         /// </summary>
         private static void Start(LRLogType logType, string path, string title, DateTime started)
         {
+            using Process process = Process.GetCurrentProcess();
             string rule = new string('=', 80);
             string[] preamble =
             {
@@ -122,8 +123,8 @@ namespace VelsaRo.Diagnostics
                 " Operating system:   " + Environment.OSVersion,
                 " Runtime:            " + Environment.Version,
                 " 64-bit process:     " + Environment.Is64BitProcess,
-                " Process:            " + Process.GetCurrentProcess().ProcessName,
-                " Process id:         " + Process.GetCurrentProcess().Id,
+                " Process:            " + process.ProcessName,
+                " Process id:         " + process.Id,
                 " Application domain: " + AppDomain.CurrentDomain.FriendlyName,
                 " Application folder: " + AppDomain.CurrentDomain.BaseDirectory,
                 " Working folder:     " + Environment.CurrentDirectory,
