@@ -134,6 +134,9 @@ public class LRLoggingTest
     [TestMethod]
     public void CheckNumberOfLogLinesTest()
     {
+        // start the logger, which adds both listeners, before they are closed
+        _ = LRLogging.Instance;
+
         //close trace listeners to ensure data is on disk
         (Trace.Listeners)[LRLogType.LabelListener.ToString()].Close();
         (Trace.Listeners)[LRLogType.ReportListener.ToString()].Close();
@@ -148,6 +151,7 @@ public class LRLoggingTest
             streamReader.ReadLine();
             numOfLines++;
         }
+        streamReader.Dispose();
 
         // Assumes neither file was written to before; any earlier test in the same run adds lines
         // and breaks the count of 20.
@@ -157,8 +161,6 @@ public class LRLoggingTest
 
         //open the Report file and check number of lines, i.e. number of file preamble lines
         numOfLines = 0;
-        // The first reader is never disposed, so its file handle stays open while the second file
-        // is read.
         streamReader = new StreamReader(new FileStream(LRLogging.Instance.ReportFilePath,
             FileMode.Open));
         while (!streamReader.EndOfStream)
@@ -166,6 +168,7 @@ public class LRLoggingTest
             streamReader.ReadLine();
             numOfLines++;
         }
+        streamReader.Dispose();
 
         // Same preamble check as for the label file, against the report file's own count.
         Assert.AreEqual(20, numOfLines,
