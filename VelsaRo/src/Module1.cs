@@ -39,11 +39,11 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int alt;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void* amk;
+    internal static unsafe void* __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void* amo;
+    internal static unsafe void* __onexitend_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static ulong aml;
+    internal static ulong __exit_list_size;
     /// <summary>
     /// No loader call is under way here, so the reason is none of DllMain's.
     /// </summary>
@@ -1358,14 +1358,14 @@ internal partial class Module1
         if (aqq() == flag)
         {
             // 256 bytes gives room for 32 function pointers of 8 bytes each on a 64-bit process,
-            // which is why aml is set to 32.
+            // which is why __exit_list_size is set to 32.
             nint value = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The table pointer is stored in EncodePointer form, so every reader must pass it
             // through DecodePointer before use.
-            amk = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
             // Begin and end start equal, which marks the table as empty.
-            amo = amk;
-            aml = 32ul;
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32ul;
             result = 1;
         }
 
@@ -1397,9 +1397,9 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void _exit_callback()
     {
-        if (_call_exit_list(ref amk, ref amo))
+        if (_call_exit_list(ref __onexitbegin_m, ref __onexitend_m))
         {
-            aml = 0;
+            __exit_list_size = 0;
             aqr();
         }
     }

@@ -20,8 +20,8 @@ public unsafe class Module1Test
     /// </summary>
     public static void Main()
     {
-        Console.WriteLine($"alw={Module1.alw} alu={Module1.alu} alt={Module1.alt} lists={Module1.aml},{Module1.__exit_list_size_app_domain} amn={Module1.amn}");
-        AddExit(ref Module1.amo, &PrintExit);
+        Console.WriteLine($"alw={Module1.alw} alu={Module1.alu} alt={Module1.alt} lists={Module1.__exit_list_size},{Module1.__exit_list_size_app_domain} amn={Module1.amn}");
+        AddExit(ref Module1.__onexitend_m, &PrintExit);
     }
 
     private static void PrintExit()
@@ -94,7 +94,7 @@ public unsafe class Module1Test
             Assert.AreEqual(e.Progress.NotStarted, Module1.aln);
             Assert.AreEqual(e.Progress.NotStarted, Module1.alz);
             Assert.IsFalse(Module1.apb());
-            Assert.IsTrue(Module1.amk == null);
+            Assert.IsTrue(Module1.__onexitbegin_m == null);
             Assert.AreEqual(32ul, Module1.__exit_list_size_app_domain);
             Assert.AreEqual(1, Module1.amn);
         });
