@@ -52,21 +52,21 @@ internal partial class Module1
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
     /// <summary>
-    /// The module's start: the first use of Module1 loads the module. The message handle that apw
+    /// The module's start: the first use of Module1 loads the module. The message handle that SetUpLanguageSupport
     /// sets up is released whatever happens.
     /// </summary>
     [System.Security.SecuritySafeCritical]
     static unsafe Module1()
     {
         e.LanguageSupport languageSupport;
-        apw(&languageSupport);
+        SetUpLanguageSupport(&languageSupport);
         try
         {
-            apy(&languageSupport);
+            LoadModule(&languageSupport);
         }
         finally
         {
-            apx(&languageSupport);
+            ReleaseLanguageSupport(&languageSupport);
         }
     }
     /// <summary>
@@ -818,9 +818,9 @@ internal partial class Module1
         throw new e.ModuleLoadException(errorMessage, innerException);
     }
 
-    internal static void aot(System.EventHandler handler)
+    internal static void AddUnloadHandler(System.EventHandler handler)
     {
-        // Registers the handler with ModuleUninitializer. app uses this to have apu run on unload.
+        // Registers the handler with ModuleUninitializer. UnloadEventsStage uses this to have OnUnload run on unload.
         e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
@@ -848,17 +848,17 @@ internal partial class Module1
     /// Always returns 0; the cookie is not read.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static unsafe int aox(void* cookie)
+    internal static unsafe int InitializeDefaultAppDomainCallback(void* cookie)
     {
         System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe void apc()
+    internal static unsafe void InitializeDefaultAppDomain()
     {
-        // No API here reaches the default domain from another, so aox runs in this domain.
-        aox(null);
+        // No API here reaches the default domain from another, so InitializeDefaultAppDomainCallback runs in this domain.
+        InitializeDefaultAppDomainCallback(null);
     }
 
     /// <summary>
@@ -866,7 +866,7 @@ internal partial class Module1
     /// domain.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool aoy()
+    internal static bool HasPerProcessInitialization()
     {
         return true;
     }
@@ -876,29 +876,29 @@ internal partial class Module1
     /// domain.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool aoz()
+    internal static bool HasNativeInitialization()
     {
         return true;
     }
 
     [System.Security.SecuritySafeCritical]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool apa()
+    internal static bool NeedsDefaultAppDomainInitialization()
     {
-        // True in two cases. One is when aoy() holds and als is not set. The other is when aoz()
+        // True in two cases. One is when HasPerProcessInitialization() holds and als is not set. The other is when HasNativeInitialization()
         // holds, aly is not set and native startup has not begun.
-        return ((aoy() && (!als)) || ((aoz() && (!aly)) && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)));
+        return ((HasPerProcessInitialization() && (!als)) || ((HasNativeInitialization() && (!aly)) && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool apb()
+    internal static bool HasEnteredDefaultAppDomain()
     {
         return alq;
     }
 
     internal static void apd()
     {
-        // With alu at 0, apu does nothing on later unload events.
+        // With alu at 0, OnUnload does nothing on later unload events.
         alu = 0;
     }
 
@@ -933,22 +933,22 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe void apl(e.LanguageSupport* a)
+    internal static unsafe void DefaultAppDomainStage(e.LanguageSupport* a)
     {
-        // The message is stored before apc runs, so a failure inside apc is reported with the
+        // The message is stored before InitializeDefaultAppDomain runs, so a failure inside InitializeDefaultAppDomain is reported with the
         // default-appdomain text rather than an earlier stage's text.
         aqa((dh*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        apc();
+        InitializeDefaultAppDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void app(e.LanguageSupport* a)
+    internal static unsafe void UnloadEventsStage(e.LanguageSupport* a)
     {
-        // The message is stored before apu is registered, so a failure while registering is
+        // The message is stored before OnUnload is registered, so a failure while registering is
         // reported with the unload-events text.
         aqa((dh*)a, "The C++ module failed to load during registration for the unload events.\n");
-        aot(apu);
+        AddUnloadHandler(OnUnload);
     }
 
     /// <summary>
@@ -956,7 +956,7 @@ internal partial class Module1
     /// failure is reported with the text of the stage that was reached.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void apq(e.LanguageSupport* a)
+    internal static unsafe void RunLoadStages(e.LanguageSupport* a)
     {
         aqa((dh*)a, "The C++ module failed to load during vtable initialization.\n");
         alx = (e.Progress)1;
@@ -983,7 +983,7 @@ internal partial class Module1
             if (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
             {
                 // No native initializers are linked into this module, so the C runtime is ready
-                // at once; aps shuts it down with _cexit.
+                // at once; UninitializeDefaultAppDomainCallback shuts it down with _cexit.
                 __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
                 alv = true;
             }
@@ -997,9 +997,9 @@ internal partial class Module1
             als = true;
             alz = (e.Progress)2;
         }
-        else if (apa())
+        else if (NeedsDefaultAppDomainInitialization())
         {
-            apl(a);
+            DefaultAppDomainStage(a);
         }
 
         aqa((dh*)a, "The C++ module failed to load during appdomain initialization.\n");
@@ -1007,17 +1007,17 @@ internal partial class Module1
         _initatexit_app_domain();
         alp = (e.Progress)2;
         alu = 1;
-        app(a);
+        UnloadEventsStage(a);
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void apr()
+    internal static unsafe void UninitializeAppDomain()
     {
         _app_exit_callback();
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe int aps(void* cookie)
+    internal static unsafe int UninitializeDefaultAppDomainCallback(void* cookie)
     {
         // The order is fixed. The exit callbacks run first and als is cleared next. The native
         // runtime is shut down only if alv is set, and aly is cleared last.
@@ -1037,33 +1037,33 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void apt()
+    internal static unsafe void UninitializeDefaultAppDomain()
     {
         // Only a module that entered the default domain has native and per-process state to undo.
-        if (apb())
+        if (HasEnteredDefaultAppDomain())
         {
-            aps(null);
+            UninitializeDefaultAppDomainCallback(null);
         }
     }
 
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCritical]
-    internal static unsafe void apu(object sender, System.EventArgs args)
+    internal static unsafe void OnUnload(object sender, System.EventArgs args)
     {
         // Runs at most once per module: only while alu is nonzero, and only for the caller that
         // moves all from 0 to 1. After apd zeroes alu, or after one run has set all, later unload
         // events do nothing.
         if ((alu != 0) && (System.Threading.Interlocked.Exchange(ref all, 1) == 0))
         {
-            // The decrement is taken before apr runs, so this call's own result decides whether it
-            // is the last holder of alt. apr runs either way, but only the call that brings alt to
-            // 0 goes on to apt.
+            // The decrement is taken before UninitializeAppDomain runs, so this call's own result decides whether it
+            // is the last holder of alt. UninitializeAppDomain runs either way, but only the call that brings alt to
+            // 0 goes on to UninitializeDefaultAppDomain.
             bool flag = System.Threading.Interlocked.Decrement(ref alt) == 0;
-            apr();
+            UninitializeAppDomain();
             if (flag)
             {
-                apt();
+                UninitializeDefaultAppDomain();
             }
         }
     }
@@ -1071,17 +1071,17 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void apv(e.LanguageSupport* a, System.Exception innerException)
+    internal static unsafe void CleanUpFailedLoad(e.LanguageSupport* a, System.Exception innerException)
     {
         // This cleanup runs on a load path that has already failed. Any second failure is wrapped
         // by aor together with the first one, so neither is lost.
         try
         {
             bool flag = System.Threading.Interlocked.Decrement(ref alt) == 0;
-            apr();
+            UninitializeAppDomain();
             if (flag)
             {
-                apt();
+                UninitializeDefaultAppDomain();
             }
         }
         catch (System.Exception nestedException)
@@ -1095,15 +1095,15 @@ internal partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe e.LanguageSupport* apw(e.LanguageSupport* a)
+    internal static unsafe e.LanguageSupport* SetUpLanguageSupport(e.LanguageSupport* a)
     {
-        // Sets up the message handle in place and returns the same pointer. apx releases it.
+        // Sets up the message handle in place and returns the same pointer. ReleaseLanguageSupport releases it.
         aqc((dh*)a);
         return a;
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void apx(e.LanguageSupport* a)
+    internal static unsafe void ReleaseLanguageSupport(e.LanguageSupport* a)
     {
         aqb((dh*)a);
     }
@@ -1111,7 +1111,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCritical]
-    internal static unsafe void apy(e.LanguageSupport* a)
+    internal static unsafe void LoadModule(e.LanguageSupport* a)
     {
         bool flag = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -1131,17 +1131,17 @@ internal partial class Module1
                 flag = true;
             }
 
-            // aqa has already stored the message before apq runs. If apq throws, the catch below
+            // aqa has already stored the message before RunLoadStages runs. If RunLoadStages throws, the catch below
             // reports that message through apz, so the error names the stage that was reached.
-            apq(a);
+            RunLoadStages(a);
         }
         catch (System.Exception innerException)
         {
-            // apv decrements alt and runs the exit callbacks, so it may only run when this call
+            // CleanUpFailedLoad decrements alt and runs the exit callbacks, so it may only run when this call
             // raised alt. Otherwise the count would drop below what was taken.
             if (flag)
             {
-                apv(a, innerException);
+                CleanUpFailedLoad(a, innerException);
             }
 
             // aos always throws a ModuleLoadException. Its message is whatever text aqa last
@@ -1152,7 +1152,7 @@ internal partial class Module1
         {
             if (flag)
             {
-                apv(a, null);
+                CleanUpFailedLoad(a, null);
             }
 
             aos(apz((dh*)a), (System.Exception)null);

@@ -93,7 +93,7 @@ public unsafe class Module1Test
             Assert.AreEqual(e.Progress.Finished, Module1.alp);
             Assert.AreEqual(e.Progress.NotStarted, Module1.aln);
             Assert.AreEqual(e.Progress.NotStarted, Module1.alz);
-            Assert.IsFalse(Module1.apb());
+            Assert.IsFalse(Module1.HasEnteredDefaultAppDomain());
             Assert.IsTrue(Module1.__onexitbegin_m == null);
             Assert.AreEqual(32ul, Module1.__exit_list_size_app_domain);
             Assert.AreEqual(1, Module1.amn);
@@ -144,11 +144,11 @@ public unsafe class Module1Test
             AddExit(ref Module1.__onexitend_app_domain, &ThrowExit);
             var cause = new InvalidOperationException("stage failed");
             e.LanguageSupport languageSupport;
-            Module1.apw(&languageSupport);
+            Module1.SetUpLanguageSupport(&languageSupport);
             try
             {
-                Module1.apv(&languageSupport, cause);
-                Assert.Fail("apv returned");
+                Module1.CleanUpFailedLoad(&languageSupport, cause);
+                Assert.Fail("CleanUpFailedLoad returned");
             }
             catch (e.ModuleLoadExceptionHandlerException exception)
             {
@@ -157,7 +157,7 @@ public unsafe class Module1Test
             }
             finally
             {
-                Module1.apx(&languageSupport);
+                Module1.ReleaseLanguageSupport(&languageSupport);
             }
         });
     }
@@ -187,16 +187,16 @@ public unsafe class Module1Test
             Module1.als = true;
             Module1.alt = 2;
 
-            Module1.apu(null, EventArgs.Empty);
-            Module1.apu(null, EventArgs.Empty);
+            Module1.OnUnload(null, EventArgs.Empty);
+            Module1.OnUnload(null, EventArgs.Empty);
 
             Assert.AreEqual("first ", Environment.GetEnvironmentVariable(ExitCalls));
             Assert.IsTrue(Module1.__onexitbegin_app_domain == null);
-            Assert.IsTrue(Module1.als, "aps ran while another load held the module");
+            Assert.IsTrue(Module1.als, "UninitializeDefaultAppDomainCallback ran while another load held the module");
 
             Module1.all = 0;
             Module1.alt = 1;
-            Module1.apu(null, EventArgs.Empty);
+            Module1.OnUnload(null, EventArgs.Empty);
 
             Assert.IsFalse(Module1.als);
             Assert.IsFalse(Module1.aly);
