@@ -5,19 +5,19 @@ internal partial class Module1
     /// domain, so native code can hold pointers to them.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int all;
+    internal static int Uninitialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress aln;
+    internal static e.Progress NativeProgress;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress alp;
+    internal static e.Progress AppDomainProgress;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int alu;
+    internal static int Initialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool alw;
+    internal static bool IsDefaultAppDomain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress alx;
+    internal static e.Progress VtableProgress;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static e.Progress alz;
+    internal static e.Progress ProcessProgress;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -29,15 +29,15 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* __onexitbegin_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool als;
+    internal static bool ProcessInitialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool aly;
+    internal static bool NativeInitialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool alq;
+    internal static bool EnteredDefaultAppDomain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool alv;
+    internal static bool NativeRuntimeStarted;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int alt;
+    internal static int LoadCount;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -52,8 +52,8 @@ internal partial class Module1
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
     /// <summary>
-    /// The module's start: the first use of Module1 loads the module. The message handle that SetUpLanguageSupport
-    /// sets up is released whatever happens.
+    /// The module's start: the first use of Module1 loads the module. The message handle that
+    /// SetUpLanguageSupport sets up is released whatever happens.
     /// </summary>
     [System.Security.SecuritySafeCritical]
     static unsafe Module1()
@@ -820,7 +820,7 @@ internal partial class Module1
 
     internal static void AddUnloadHandler(System.EventHandler handler)
     {
-        // Registers the handler with ModuleUninitializer. UnloadEventsStage uses this to have OnUnload run on unload.
+        // Registers the handler with ModuleUninitializer. UnloadEventsStage adds OnUnload this way.
         e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
@@ -857,7 +857,8 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe void InitializeDefaultAppDomain()
     {
-        // No API here reaches the default domain from another, so InitializeDefaultAppDomainCallback runs in this domain.
+        // No API here reaches the default domain from another, so
+        // InitializeDefaultAppDomainCallback runs in this domain.
         InitializeDefaultAppDomainCallback(null);
     }
 
@@ -885,57 +886,58 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsDefaultAppDomainInitialization()
     {
-        // True in two cases. One is when HasPerProcessInitialization() holds and als is not set. The other is when HasNativeInitialization()
-        // holds, aly is not set and native startup has not begun.
-        return ((HasPerProcessInitialization() && (!als)) || ((HasNativeInitialization() && (!aly)) && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)));
+        // True in two cases. One is when HasPerProcessInitialization() holds and ProcessInitialized
+        // is not set. The other is when HasNativeInitialization() holds, NativeInitialized is not
+        // set and native startup has not begun.
+        return ((HasPerProcessInitialization() && (!ProcessInitialized)) || ((HasNativeInitialization() && (!NativeInitialized)) && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasEnteredDefaultAppDomain()
     {
-        return alq;
+        return EnteredDefaultAppDomain;
     }
 
     internal static void apd()
     {
-        // With alu at 0, OnUnload does nothing on later unload events.
-        alu = 0;
+        // With Initialized at 0, OnUnload does nothing on later unload events.
+        Initialized = 0;
     }
 
     internal static void ape()
     {
-        all = 0;
+        Uninitialized = 0;
     }
 
     internal static void apf()
     {
-        alw = false;
+        IsDefaultAppDomain = false;
     }
 
     internal static void apg()
     {
-        alx = 0;
+        VtableProgress = 0;
     }
 
     internal static void aph()
     {
-        aln = 0;
+        NativeProgress = 0;
     }
 
     internal static void api()
     {
-        alz = 0;
+        ProcessProgress = 0;
     }
 
     internal static void apj()
     {
-        alp = 0;
+        AppDomainProgress = 0;
     }
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe void DefaultAppDomainStage(e.LanguageSupport* a)
     {
-        // The message is stored before InitializeDefaultAppDomain runs, so a failure inside InitializeDefaultAppDomain is reported with the
+        // The message comes first, so a failure in InitializeDefaultAppDomain is reported with the
         // default-appdomain text rather than an earlier stage's text.
         aqa((dh*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultAppDomain();
@@ -959,7 +961,7 @@ internal partial class Module1
     internal static unsafe void RunLoadStages(e.LanguageSupport* a)
     {
         aqa((dh*)a, "The C++ module failed to load during vtable initialization.\n");
-        alx = (e.Progress)1;
+        VtableProgress = (e.Progress)1;
         // The initializers of the statics, as metadata tokens that aqt resolves to entry points.
         int[] initializers =
         {
@@ -973,29 +975,29 @@ internal partial class Module1
             ((delegate*<void>)aqt((delegate*<void*>)(nint)token))();
         }
 
-        alx = (e.Progress)2;
-        alw = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-        if (alw)
+        VtableProgress = (e.Progress)2;
+        IsDefaultAppDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (IsDefaultAppDomain)
         {
             aqa((dh*)a, "The C++ module failed to load during native initialization.\n");
-            aln = (e.Progress)1;
-            alq = true;
+            NativeProgress = (e.Progress)1;
+            EnteredDefaultAppDomain = true;
             if (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
             {
                 // No native initializers are linked into this module, so the C runtime is ready
                 // at once; UninitializeDefaultAppDomainCallback shuts it down with _cexit.
                 __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
-                alv = true;
+                NativeRuntimeStarted = true;
             }
 
-            aly = true;
-            aln = (e.Progress)2;
+            NativeInitialized = true;
+            NativeProgress = (e.Progress)2;
 
             aqa((dh*)a, "The C++ module failed to load during process initialization.\n");
-            alz = (e.Progress)1;
+            ProcessProgress = (e.Progress)1;
             _initatexit_m();
-            als = true;
-            alz = (e.Progress)2;
+            ProcessInitialized = true;
+            ProcessProgress = (e.Progress)2;
         }
         else if (NeedsDefaultAppDomainInitialization())
         {
@@ -1003,10 +1005,10 @@ internal partial class Module1
         }
 
         aqa((dh*)a, "The C++ module failed to load during appdomain initialization.\n");
-        alp = (e.Progress)1;
+        AppDomainProgress = (e.Progress)1;
         _initatexit_app_domain();
-        alp = (e.Progress)2;
-        alu = 1;
+        AppDomainProgress = (e.Progress)2;
+        Initialized = 1;
         UnloadEventsStage(a);
     }
 
@@ -1019,20 +1021,22 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe int UninitializeDefaultAppDomainCallback(void* cookie)
     {
-        // The order is fixed. The exit callbacks run first and als is cleared next. The native
-        // runtime is shut down only if alv is set, and aly is cleared last.
+        // The order is fixed. The exit callbacks run first and ProcessInitialized is cleared next.
+        // The native runtime is shut down only if NativeRuntimeStarted is set, and
+        // NativeInitialized is cleared last.
         _exit_callback();
-        als = false;
-        if (alv)
+        ProcessInitialized = false;
+        if (NativeRuntimeStarted)
         {
-            // _cexit runs only when alv is set. The native startup state is then reset to
-            // uninitialized and alv cleared, so a second call does not run _cexit again.
+            // _cexit runs only when NativeRuntimeStarted is set. The native startup state is then
+            // reset to uninitialized and NativeRuntimeStarted cleared, so a second call does not
+            // run _cexit again.
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            alv = false;
+            NativeRuntimeStarted = false;
         }
 
-        aly = false;
+        NativeInitialized = false;
         return 0;
     }
 
@@ -1051,15 +1055,16 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void OnUnload(object sender, System.EventArgs args)
     {
-        // Runs at most once per module: only while alu is nonzero, and only for the caller that
-        // moves all from 0 to 1. After apd zeroes alu, or after one run has set all, later unload
-        // events do nothing.
-        if ((alu != 0) && (System.Threading.Interlocked.Exchange(ref all, 1) == 0))
+        // Runs at most once per module: only while Initialized is nonzero, and only for the caller
+        // that moves Uninitialized from 0 to 1. After apd zeroes Initialized, or after one run has
+        // set Uninitialized, later unload events do nothing.
+        if ((Initialized != 0) && (System.Threading.Interlocked.Exchange(ref Uninitialized, 1) == 0))
         {
-            // The decrement is taken before UninitializeAppDomain runs, so this call's own result decides whether it
-            // is the last holder of alt. UninitializeAppDomain runs either way, but only the call that brings alt to
-            // 0 goes on to UninitializeDefaultAppDomain.
-            bool flag = System.Threading.Interlocked.Decrement(ref alt) == 0;
+            // The decrement is taken before UninitializeAppDomain runs, so this call's own result
+            // decides whether it is the last holder of LoadCount. UninitializeAppDomain runs either
+            // way, but only the call that brings LoadCount to 0 goes on to
+            // UninitializeDefaultAppDomain.
+            bool flag = System.Threading.Interlocked.Decrement(ref LoadCount) == 0;
             UninitializeAppDomain();
             if (flag)
             {
@@ -1077,7 +1082,7 @@ internal partial class Module1
         // by aor together with the first one, so neither is lost.
         try
         {
-            bool flag = System.Threading.Interlocked.Decrement(ref alt) == 0;
+            bool flag = System.Threading.Interlocked.Decrement(ref LoadCount) == 0;
             UninitializeAppDomain();
             if (flag)
             {
@@ -1097,7 +1102,8 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe e.LanguageSupport* SetUpLanguageSupport(e.LanguageSupport* a)
     {
-        // Sets up the message handle in place and returns the same pointer. ReleaseLanguageSupport releases it.
+        // Sets up the message handle in place and returns the same pointer.
+        // ReleaseLanguageSupport releases it.
         aqc((dh*)a);
         return a;
     }
@@ -1118,27 +1124,28 @@ internal partial class Module1
         try
         {
             aqa((dh*)a, "The C++ module failed to load.\n");
-            // The increment of alt and the setting of flag sit in the finally of an empty try
+            // The increment of LoadCount and the setting of flag sit in the finally of an empty try
             // inside a constrained region. A thread abort cannot split them, so flag is true
-            // exactly when alt was raised.
+            // exactly when LoadCount was raised.
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                System.Threading.Interlocked.Increment(ref alt);
+                System.Threading.Interlocked.Increment(ref LoadCount);
                 flag = true;
             }
 
-            // aqa has already stored the message before RunLoadStages runs. If RunLoadStages throws, the catch below
+            // aqa has stored the message before RunLoadStages runs. If that throws, the catch below
             // reports that message through apz, so the error names the stage that was reached.
             RunLoadStages(a);
         }
         catch (System.Exception innerException)
         {
-            // CleanUpFailedLoad decrements alt and runs the exit callbacks, so it may only run when this call
-            // raised alt. Otherwise the count would drop below what was taken.
+            // CleanUpFailedLoad decrements LoadCount and runs the exit callbacks, so it may only
+            // run when this call raised LoadCount. Otherwise the count would drop below what was
+            // taken.
             if (flag)
             {
                 CleanUpFailedLoad(a, innerException);
@@ -1405,7 +1412,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Calls the appdomain exit list and gives back the lock count that _initatexit_app_domain took.
+    /// Calls the appdomain exit list and gives back the lock count that _initatexit_app_domain
+    /// took.
     /// </summary>
     [System.Security.SecurityCritical]
     internal static unsafe void _app_exit_callback()

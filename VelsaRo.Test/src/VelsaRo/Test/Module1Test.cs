@@ -20,7 +20,7 @@ public unsafe class Module1Test
     /// </summary>
     public static void Main()
     {
-        Console.WriteLine($"alw={Module1.alw} alu={Module1.alu} alt={Module1.alt} lists={Module1.__exit_list_size},{Module1.__exit_list_size_app_domain} amn={Module1.amn}");
+        Console.WriteLine($"IsDefaultAppDomain={Module1.IsDefaultAppDomain} Initialized={Module1.Initialized} LoadCount={Module1.LoadCount} lists={Module1.__exit_list_size},{Module1.__exit_list_size_app_domain} amn={Module1.amn}");
         AddExit(ref Module1.__onexitend_m, &PrintExit);
     }
 
@@ -79,7 +79,7 @@ public unsafe class Module1Test
         string output = process.StandardOutput.ReadToEnd();
         process.WaitForExit();
 
-        Assert.AreEqual("alw=True alu=1 alt=1 lists=32,32 amn=2\nprocess exit list called\n", output);
+        Assert.AreEqual("IsDefaultAppDomain=True Initialized=1 LoadCount=1 lists=32,32 amn=2\nprocess exit list called\n", output);
     }
 
     [TestMethod]
@@ -87,12 +87,12 @@ public unsafe class Module1Test
     {
         InNewDomain(() =>
         {
-            Assert.IsFalse(Module1.alw);
-            Assert.AreEqual(1, Module1.alu);
-            Assert.AreEqual(1, Module1.alt);
-            Assert.AreEqual(e.Progress.Finished, Module1.alp);
-            Assert.AreEqual(e.Progress.NotStarted, Module1.aln);
-            Assert.AreEqual(e.Progress.NotStarted, Module1.alz);
+            Assert.IsFalse(Module1.IsDefaultAppDomain);
+            Assert.AreEqual(1, Module1.Initialized);
+            Assert.AreEqual(1, Module1.LoadCount);
+            Assert.AreEqual(e.Progress.Finished, Module1.AppDomainProgress);
+            Assert.AreEqual(e.Progress.NotStarted, Module1.NativeProgress);
+            Assert.AreEqual(e.Progress.NotStarted, Module1.ProcessProgress);
             Assert.IsFalse(Module1.HasEnteredDefaultAppDomain());
             Assert.IsTrue(Module1.__onexitbegin_m == null);
             Assert.AreEqual(32ul, Module1.__exit_list_size_app_domain);
@@ -118,7 +118,7 @@ public unsafe class Module1Test
             {
                 try
                 {
-                    _ = Module1.alu;
+                    _ = Module1.Initialized;
                 }
                 catch (TypeInitializationException exception)
                 {
@@ -183,23 +183,23 @@ public unsafe class Module1Test
             Environment.SetEnvironmentVariable(ExitCalls, null);
             AddExit(ref Module1.__onexitend_app_domain, &FirstExit);
             // As if the module had entered the default domain, and a second load still held it.
-            Module1.alq = true;
-            Module1.als = true;
-            Module1.alt = 2;
+            Module1.EnteredDefaultAppDomain = true;
+            Module1.ProcessInitialized = true;
+            Module1.LoadCount = 2;
 
             Module1.OnUnload(null, EventArgs.Empty);
             Module1.OnUnload(null, EventArgs.Empty);
 
             Assert.AreEqual("first ", Environment.GetEnvironmentVariable(ExitCalls));
             Assert.IsTrue(Module1.__onexitbegin_app_domain == null);
-            Assert.IsTrue(Module1.als, "UninitializeDefaultAppDomainCallback ran while another load held the module");
+            Assert.IsTrue(Module1.ProcessInitialized, "UninitializeDefaultAppDomainCallback ran while another load held the module");
 
-            Module1.all = 0;
-            Module1.alt = 1;
+            Module1.Uninitialized = 0;
+            Module1.LoadCount = 1;
             Module1.OnUnload(null, EventArgs.Empty);
 
-            Assert.IsFalse(Module1.als);
-            Assert.IsFalse(Module1.aly);
+            Assert.IsFalse(Module1.ProcessInitialized);
+            Assert.IsFalse(Module1.NativeInitialized);
         });
     }
 
