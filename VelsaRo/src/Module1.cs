@@ -916,22 +916,22 @@ internal partial class Module1
 
     internal static void apg()
     {
-        VtableProgress = 0;
+        VtableProgress = e.Progress.NotStarted;
     }
 
     internal static void aph()
     {
-        NativeProgress = 0;
+        NativeProgress = e.Progress.NotStarted;
     }
 
     internal static void api()
     {
-        ProcessProgress = 0;
+        ProcessProgress = e.Progress.NotStarted;
     }
 
     internal static void apj()
     {
-        AppDomainProgress = 0;
+        AppDomainProgress = e.Progress.NotStarted;
     }
 
     [System.Security.SecuritySafeCritical]
@@ -961,7 +961,7 @@ internal partial class Module1
     internal static unsafe void RunLoadStages(e.LanguageSupport* a)
     {
         aqa((dh*)a, "The C++ module failed to load during vtable initialization.\n");
-        VtableProgress = (e.Progress)1;
+        VtableProgress = e.Progress.Started;
         // The initializers of the statics, as metadata tokens that aqt resolves to entry points.
         int[] initializers =
         {
@@ -975,12 +975,12 @@ internal partial class Module1
             ((delegate*<void>)aqt((delegate*<void*>)(nint)token))();
         }
 
-        VtableProgress = (e.Progress)2;
+        VtableProgress = e.Progress.Finished;
         IsDefaultAppDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (IsDefaultAppDomain)
         {
             aqa((dh*)a, "The C++ module failed to load during native initialization.\n");
-            NativeProgress = (e.Progress)1;
+            NativeProgress = e.Progress.Started;
             EnteredDefaultAppDomain = true;
             if (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
             {
@@ -991,13 +991,13 @@ internal partial class Module1
             }
 
             NativeInitialized = true;
-            NativeProgress = (e.Progress)2;
+            NativeProgress = e.Progress.Finished;
 
             aqa((dh*)a, "The C++ module failed to load during process initialization.\n");
-            ProcessProgress = (e.Progress)1;
+            ProcessProgress = e.Progress.Started;
             _initatexit_m();
             ProcessInitialized = true;
-            ProcessProgress = (e.Progress)2;
+            ProcessProgress = e.Progress.Finished;
         }
         else if (NeedsDefaultAppDomainInitialization())
         {
@@ -1005,9 +1005,9 @@ internal partial class Module1
         }
 
         aqa((dh*)a, "The C++ module failed to load during appdomain initialization.\n");
-        AppDomainProgress = (e.Progress)1;
+        AppDomainProgress = e.Progress.Started;
         _initatexit_app_domain();
-        AppDomainProgress = (e.Progress)2;
+        AppDomainProgress = e.Progress.Finished;
         Initialized = 1;
         UnloadEventsStage(a);
     }
