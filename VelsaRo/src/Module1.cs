@@ -672,7 +672,7 @@ internal partial class Module1
             {
                 // A zero count allocates nothing and returns a null pointer. Callers must accept
                 // null for empty storage.
-                ret = (void*)(nint)0;
+                ret = null;
             }
         }
 
@@ -706,7 +706,7 @@ internal partial class Module1
             }
             else
             {
-                ret = (void*)(nint)0;
+                ret = null;
             }
         }
 
@@ -1162,7 +1162,7 @@ internal partial class Module1
                 CleanUpFailedLoad(a, null);
             }
 
-            aos(apz((dh*)a), (System.Exception)null);
+            aos(apz((dh*)a), null);
         }
     }
 
@@ -1217,7 +1217,7 @@ internal partial class Module1
         if (amm != null)
         {
             nint value = new System.IntPtr(amm);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
         }
         return null;
     }
@@ -1358,18 +1358,17 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
         // The table is set up only when aqq reports the lock object exists. In that case the
         // result is 1; otherwise it stays 0.
-        if (aqq() == flag)
+        if (aqq())
         {
             // 256 bytes gives room for 32 function pointers of 8 bytes each on a 64-bit process,
             // which is why __exit_list_size is set to 32.
             nint value = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The table pointer is stored in EncodePointer form, so every reader must pass it
             // through DecodePointer before use.
-            __onexitbegin_m = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
+            __onexitbegin_m = EncodePointer(((System.IntPtr)value).ToPointer());
             // Begin and end start equal, which marks the table as empty.
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32ul;
@@ -1383,13 +1382,12 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (aqq() == flag)
+        if (aqq())
         {
             // Same layout as in _initatexit_m: 256 bytes holds 32 entries of 8 bytes, stored
             // encoded, with begin equal to end for an empty list.
             nint value = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(((System.IntPtr)value).ToPointer());
+            __onexitbegin_app_domain = EncodePointer(((System.IntPtr)value).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
